@@ -1,0 +1,5 @@
+Interop.dll: src/g.cs
+	mcs -t:library -r:System.Windows.Forms -out:$@ $<
+test: Interop.dll
+	mcs -r:$< -out:Tests.exe tests/Tests.cs
+	mono Tests.exe
