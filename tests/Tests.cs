@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Interop;
+
 class Provider : IComServiceLookup {
 	public int QueryServiceObject(ref Guid guidService, ref Guid riid, out object ppvObject) {
 		ppvObject = guidService == Guid.Empty ? this : null;
